@@ -13,10 +13,8 @@ using System.Windows.Automation.Provider;
 using Infragistics.Windows.DataPresenter;
 using Infragistics.Windows.DataPresenter.Events;
 using Infragistics.Windows.Editors;
-using Infragistics.Windows.Editors.Events;
 
 using System.Windows.Automation;
-using Infragistics.Windows.Automation.Peers.DataPresenter;
 
 using System.Globalization;
 using Infragistics.Windows;
