@@ -24,7 +24,6 @@ namespace Infragistics.Windows.DataPresenter
 	public class XamDataGrid : ContentControl
 	{
 		private IEnumerable dataSource;
-		private Cell activeCell;
 
 		public IEnumerable DataSource
 		{
@@ -49,16 +48,7 @@ namespace Infragistics.Windows.DataPresenter
 
 		public List<FieldLayout> FieldLayouts { get; } = new List<FieldLayout>();
 
-		public Cell ActiveCell
-		{
-			get { return activeCell; }
-			internal set
-			{
-				if (activeCell != null) activeCell.Presenter.BorderBrush = null;
-				activeCell = value;
-				if (activeCell != null) activeCell.Presenter.BorderBrush = Brushes.Black;
-			}
-		}
+		public Cell ActiveCell { get; internal set; }
 
 #pragma warning disable 67 // the stand-in has no cell editing, so nothing raises it
 		public event EventHandler<EditModeEndingEventArgs> EditModeEnding;
@@ -122,7 +112,6 @@ namespace Infragistics.Windows.DataPresenter
 			Child = Editor;
 			// A background lets the whole cell, not only its text, take clicks.
 			Background = Brushes.Transparent;
-			BorderThickness = new Thickness(1);
 		}
 
 		public static CellValuePresenter FromCell(Cell cell)
