@@ -57,17 +57,17 @@ namespace testGridTypes
 		}
 		public class Types
 		{
-			private int a;
-			private double b;
-			private decimal c;
-			private DateTime f;
-			public int nInt { get { return a; } set { a = value; } }
-			public double nDouble { get { return b; } set { b = value; } }
-			public decimal nDec { get { return c; } set { c = value; } }
-			public DateTime nDate { get { return f; } set { f = value; } }
-			public Types(int i, double dO, decimal d, DateTime date)
+			private int intValue;
+			private double doubleValue;
+			private decimal decimalValue;
+			private DateTime dateValue;
+			public int nInt { get { return intValue; } set { intValue = value; } }
+			public double nDouble { get { return doubleValue; } set { doubleValue = value; } }
+			public decimal nDec { get { return decimalValue; } set { decimalValue = value; } }
+			public DateTime nDate { get { return dateValue; } set { dateValue = value; } }
+			public Types(int i, double dbl, decimal dec, DateTime date)
 			{
-				this.nInt = i; this.nDec = d; this.nDate = date; this.nDouble = dO;
+				this.nInt = i; this.nDec = dec; this.nDate = date; this.nDouble = dbl;
 			}
 		}
 		private ObservableCollection<Types> obs = new ObservableCollection<Types>();
