@@ -44,16 +44,16 @@ namespace testGridTypes
 	{
 		public static ObservableCollection<Types> Gen()
 		{
-			ObservableCollection<Types> tt = new ObservableCollection<Types>();
+			ObservableCollection<Types> rows = new ObservableCollection<Types>();
 			for (int i = 0; i < 15; i++)
 			{
 				// Row i gets i in all three number columns, e.g. row 3 holds 3, 3.0 and 3m; the
 				// date is DateTime's default value. Parsing uses the current culture both ways, so
 				// the round trip holds for these whole numbers.
 				Types cpyInstance = new Types(i, double.Parse(i.ToString()), decimal.Parse(i.ToString()), new DateTime());
-				tt.Add(cpyInstance);
+				rows.Add(cpyInstance);
 			}
-			return tt;
+			return rows;
 		}
 		public class Types
 		{
