@@ -50,8 +50,7 @@ namespace testGridTypes
 				// Row i gets i in all three number columns, e.g. row 3 holds 3, 3.0 and 3m; the
 				// date is DateTime's default value. Parsing uses the current culture both ways, so
 				// the round trip holds for these whole numbers.
-				Types cpyInstance = new Types(i, double.Parse(i.ToString()), decimal.Parse(i.ToString()), new DateTime());
-				rows.Add(cpyInstance);
+				rows.Add(new Types(i, double.Parse(i.ToString()), decimal.Parse(i.ToString()), new DateTime()));
 			}
 			return rows;
 		}
