@@ -124,9 +124,8 @@ namespace testGridTypes
 			// is active, hence the check.
 			CellValuePresenter cvp = CellValuePresenter.FromCell(xamDataGrid1.ActiveCell);
 			if (null == cvp) return;
-			ValueEditor ed = cvp.Editor;
 			// The culture applies to this editor only; other cells keep their own formatting.
-			ed.FormatProvider = new CultureInfo("bg-BG");	
+			cvp.Editor.FormatProvider = new CultureInfo("bg-BG");
 		}
 
 		private void xamDataGrid1_MouseRightButtonDown(object sender, MouseButtonEventArgs e)
